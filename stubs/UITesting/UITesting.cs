@@ -95,11 +95,11 @@ namespace Microsoft.VisualStudio.TestTools.UITesting
 
             for (; i < tree.Count && int.Parse(tree[i]["Depth"]) > depth; i++)
             {
-                string window = tree.Take(i + 1).Last(element => element["Depth"] == "0")["Name"];
                 if ((depth >= 0 || tree[i]["Depth"] == "0")
                     && tree[i]["ControlType"] == this.ControlType
                     && this.SearchProperties.All(expression => expression.Matches(tree[i]))
-                    && (this.WindowTitles.Count == 0 || this.WindowTitles.Contains(window)))
+                    && (this.WindowTitles.Count == 0
+                        || this.WindowTitles.Contains(tree.Take(i + 1).Last(element => element["Depth"] == "0")["Name"])))
                 {
                     return i;
                 }
